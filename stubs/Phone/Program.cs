@@ -11,17 +11,18 @@ using CrazyTicTacToe;
 var app = new App();
 app.RootFrame.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
 Show();
-for (string name; (name = Console.ReadLine()) != null;)
+for (string line; (line = Console.ReadLine()) != null;)
 {
-	if (((FrameworkElement)app.RootFrame.Content).FindName(name.Trim()) is UIElement element)
+	string name = line.Trim();
+	if (((FrameworkElement)app.RootFrame.Content).FindName(name) is UIElement element)
 	{
-		Console.WriteLine("> tap " + name.Trim());
+		Console.WriteLine("> tap " + name);
 		element.Tap();
 		Show();
 	}
 	else
 	{
-		Console.WriteLine("> no element named \"" + name.Trim() + "\" on this page");
+		Console.WriteLine("> no element named \"" + name + "\" on this page");
 	}
 }
 
