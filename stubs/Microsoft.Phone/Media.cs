@@ -24,7 +24,7 @@ namespace System.Windows.Media
 			Color = color;
 		}
 
-		public Color Color { get; set; }
+		public Color Color { get; }
 	}
 }
 
