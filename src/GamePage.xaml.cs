@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
@@ -43,8 +44,8 @@ namespace CrazyTicTacToe
 		/// </summary>
 		private bool hasPlayed;
 		/// <summary>
-		/// True only between a move and the next turn, so the arrows do nothing until a mark is
-		/// placed.
+		/// True between a move and the next turn, or on a full board, so the arrows do nothing until
+		/// a mark is placed or no square is left.
 		/// </summary>
 		private bool canSpin;
 		
@@ -307,6 +308,15 @@ namespace CrazyTicTacToe
 				disableBoard2();
 				disableBoard1();
 				
+			}
+
+			// A full board (no square holds 4, the empty value) takes no move, so its player may
+			// turn on without one.
+			if (!activeBoard.Cast<int>().Contains(4))
+			{
+				canSpin = true;
+				turnLeft.Opacity = 1;
+				turnRight.Opacity = 1;
 			}
 			
 		}

@@ -140,10 +140,14 @@ namespace CrazyTicTacToe.Tests
 			var phone = NewGame();
 			// Move i lands on board i % 3 + 1; each board gets the first mover's marks on 00, 02,
 			// 10, 21 and 22, and the other's on 01, 11, 12 and 20: no line for either.
-			foreach (string square in new[] { "00", "01", "02", "11", "10", "12", "21", "20", "22" })
+			foreach (string square in new[] { "00", "01", "02", "11", "10", "12", "21", "20" })
 			{
 				phone.Tap("a" + square, "turnLeft", "b" + square, "turnLeft", "c" + square, "turnLeft");
 			}
+			// Board 1 is full once a22 is marked: the turn ending on it takes no move there.
+			phone.Tap("a22", "turnLeft", "b22", "turnRight");
+			phone.AssertArrows(1);
+			phone.Tap("turnRight", "c22");
 
 			Assert.Equal("TIE GAME START OVER", phone.Text("Log"));
 			Assert.True(phone.Find<Button>("RematchButton").IsEnabled);
