@@ -28,9 +28,9 @@ namespace CrazyTicTacToe
 		/// </summary>
 		private int turn;
 		
-		private int[,] board;
 		private int[,] board1;
 		private int[,] board2;
+		private int[,] board3;
 		/// <summary>
 		/// Aliases one of the three arrays; it is not a copy. After a rematch creates new arrays,
 		/// cycleBoard must run again, or writes would go into the old array.
@@ -75,11 +75,11 @@ namespace CrazyTicTacToe
 			playerTwoScore = 0;
 
 			//Initialize 3-Dimensional Model
-			board = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
+			board1 = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
 			// Each cell starts at 4, a value no player index (0 or 1) ever equals, so empty cells
 			// never count toward a line.
-			board1 = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
 			board2 = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
+			board3 = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
 
 			
 			Log.Text = "Player " + (turn % 2 + 1) + ", it is Your Turn";
@@ -92,7 +92,7 @@ namespace CrazyTicTacToe
 			Select3.Opacity = 0;
             turnRight.Opacity = .2;
             turnLeft.Opacity = .2;
-			// Links activeBoard to board and turns on only board 1's buttons. Until this runs,
+			// Links activeBoard to board1 and turns on only board 1's buttons. Until this runs,
 			// activeBoard is null.
 			cycleBoard();
 		}
@@ -245,7 +245,7 @@ namespace CrazyTicTacToe
 				z = 2 ;
 			}
 
-			//activeBoard is initialized to board
+			//activeBoard is initialized to board1
 			activeBoard[x, z] = turn % 2;
 
 			// Must use the same % 3 mapping as cycleBoard, so the win check lights up the buttons
@@ -279,7 +279,7 @@ namespace CrazyTicTacToe
 				Select2.Opacity = 0;
 				Select3.Opacity = 0;
 				
-				activeBoard = board;
+				activeBoard = board1;
 				enableBoard1();
 				disableBoard2();
 				disableBoard3();
@@ -291,7 +291,7 @@ namespace CrazyTicTacToe
 				Select3.Opacity = 0;
 				
 
-				activeBoard = board1;
+				activeBoard = board2;
 				disableBoard1();
 				enableBoard2();
 				disableBoard3();
@@ -303,7 +303,7 @@ namespace CrazyTicTacToe
 				Select2.Opacity = 0;
 				Select3.Opacity = 1;
 				
-				activeBoard = board2 ;
+				activeBoard = board3 ;
 				enableBoard3();
 				disableBoard2();
 				disableBoard1();
@@ -337,11 +337,11 @@ namespace CrazyTicTacToe
 
 			tieCounter = 0;
 			//Initialize 3-Dimensional Model
-			board = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
+			board1 = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
 			// Replaces the arrays instead of clearing them, so activeBoard still points at an old
 			// array until cycleBoard runs below.
-			board1 = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
 			board2 = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
+			board3 = new int[3, 3] { { 4, 4, 4 }, { 4, 4, 4 }, { 4, 4, 4 } };
 
 			//Disable the rematch
 			RematchButton.IsEnabled = false;
